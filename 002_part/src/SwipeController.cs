@@ -1,0 +1,68 @@
+[System.Serializable]
+public class SwipeController : UnityEngine.MonoBehaviour
+{
+	public System.Single minSwipeDistY = default(System.Single);
+	public System.Single minSwipeDistX = default(System.Single);
+	public UnityEngine.Transform Swipe;
+	public UnityEngine.Sprite[] MLines;
+	private UnityEngine.Vector2 startPos = default(UnityEngine.Vector2);
+	public virtual void Update()
+	{
+		if (Level9.StartMark && UnityEngine.Input.touchCount > 0)
+		{
+			UnityEngine.Touch touch = UnityEngine.Input.touches[0];
+			UnityEngine.TouchPhase touchPhase = touch.phase;
+			UnityEngine.TouchPhase tp = touchPhase;
+			switch (tp)
+			{
+				case UnityEngine.TouchPhase.Began:
+					this.startPos = touch.position;
+					break;
+				case UnityEngine.TouchPhase.Ended:
+					System.Single swipeDistVertical = default(System.Single);
+					swipeDistVertical = (new UnityEngine.Vector3(0, touch.position.y, 0) - new UnityEngine.Vector3(0, this.startPos.y, 0)).magnitude;
+					System.Single swipeDistHorizontal = default(System.Single);
+					swipeDistHorizontal = (new UnityEngine.Vector3(touch.position.x, 0, 0) - new UnityEngine.Vector3(this.startPos.x, 0, 0)).magnitude;
+					System.Single swipeValue = default(System.Single);
+					if (swipeDistVertical > this.minSwipeDistY)
+					{
+						swipeValue = (System.Single)UnityEngine.Mathf.Sign(touch.position.y - this.startPos.y);
+						if (swipeValue > 0)
+						{
+							// //'sawp up'
+							Level9.mcount++;
+							((((UnityEngine.UI.Image)(this.Swipe.GetComponent<UnityEngine.UI.Image>())))).sprite = this.MLines[Level9.mcount];
+						}
+						else if (swipeValue < 0)
+						{
+							// //'sawp down'
+							Level9.mcount++;
+							((((UnityEngine.UI.Image)(this.Swipe.GetComponent<UnityEngine.UI.Image>())))).sprite = this.MLines[Level9.mcount];
+						}
+					}
+					else if (swipeDistHorizontal > this.minSwipeDistX)
+					{
+						swipeValue = (System.Single)UnityEngine.Mathf.Sign(touch.position.x - this.startPos.x);
+						if (swipeValue > 0)
+						{
+							// //'swap right
+							Level9.mcount++;
+							((((UnityEngine.UI.Image)(this.Swipe.GetComponent<UnityEngine.UI.Image>())))).sprite = this.MLines[Level9.mcount];
+						}
+						else if (swipeValue < 0)
+						{
+							// //'swap left'
+							Level9.mcount++;
+							((((UnityEngine.UI.Image)(this.Swipe.GetComponent<UnityEngine.UI.Image>())))).sprite = this.MLines[Level9.mcount];
+						}
+					}
+
+					break;
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
