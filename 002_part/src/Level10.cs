@@ -33,6 +33,17 @@ public Transform ArrowLast;
 
 	}
 
+	public virtual void Set2 () {
+		bobin.GetComponent<CanvasGroup>().alpha=1;
+		bobin.GetComponent<UnityEngine.UI.Image>().sprite=Bobins[bobinColor];
+		Shirt.alpha=1;
+		Line.alpha=1;
+		Arrow1.GetComponent<CanvasGroup>().alpha=0;
+		Arrow2.GetComponent<CanvasGroup>().alpha=0;
+		Arrow3.GetComponent<CanvasGroup>().alpha=0;
+		Arrow4.GetComponent<CanvasGroup>().alpha=1;
+	}
+
 	public virtual void sewShirt () {
 		Arrow4.GetComponent<CanvasGroup>().alpha=0;
 		Machine.SetBool("SewOn",true);

@@ -50,6 +50,22 @@ public partial class Level5 : MonoBehaviour
     {
         sp_btn.GetComponent<CanvasGroup>().interactable = true;
     }
+    public virtual void Set2()
+    {
+        sp_btn.GetComponent<CanvasGroup>().alpha = 0;
+        sp_btn.GetComponent<CanvasGroup>().interactable = false;
+        sp_anim.GetComponent<CanvasGroup>().alpha = 1f;
+        if (sprayNumber == 0)
+        {
+            sp_anim.GetComponent<Animator>().Play("spray_anim");
+        }
+        else if (sprayNumber == 1)
+        {
+            sp_anim.GetComponent<Animator>().Play("spray_anim1");
+        }
+        Stages = 1;
+        StartCoroutine(WaitTime(2f));
+    }
     public virtual void Set4()
     {
         sp_btn.GetComponent<CanvasGroup>().alpha = 1f;
@@ -67,6 +83,24 @@ public partial class Level5 : MonoBehaviour
         IonBox.GetComponent<CanvasGroup>().alpha = 1f;
         IonOn = true;
         FLoader.GetComponent<CanvasGroup>().alpha = 1f;
+    }
+
+    public virtual void Set6()
+    {
+        IonBox.GetComponent<CanvasGroup>().alpha = 0;
+        FLoader.GetComponent<CanvasGroup>().alpha = 0;
+        ion_btn.GetComponent<CanvasGroup>().alpha = 1f;
+        mar_btn.GetComponent<CanvasGroup>().interactable = true;
+        help.GetComponent<Text>().text = "Click marker to mark the cloth";
+    }
+    public virtual void Set7()
+    {
+        help.GetComponent<Text>().text = "Swipe on the lines to Mark";
+        mar_btn.GetComponent<CanvasGroup>().alpha = 0;
+        mar_btn.GetComponent<CanvasGroup>().interactable = false;
+        Marker_line.GetComponent<CanvasGroup>().alpha = 1f;
+        StartCoroutine(WaitTime3(1f));
+        mcount = 0;
     }
 
     public virtual void Set8()

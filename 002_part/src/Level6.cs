@@ -54,6 +54,27 @@ public partial class Level6 : MonoBehaviour
         SetLineColor();
     }
 
+    public virtual void Set2()
+    {
+        bobin.GetComponent<CanvasGroup>().alpha = 1f;
+        bobin.GetComponent<Image>().sprite = Bobins[bobinColor];
+        hidePanel.GetComponent<CanvasGroup>().alpha = 0;
+        Shirt.GetComponent<CanvasGroup>().alpha = 1f;
+        Line.alpha = 1f;
+        Arrow1.GetComponent<CanvasGroup>().alpha = 0;
+        Arrow2.GetComponent<CanvasGroup>().alpha = 0;
+        Arrow3.GetComponent<CanvasGroup>().alpha = 0;
+        Arrow4.GetComponent<CanvasGroup>().alpha = 1f;
+    }
+
+    public virtual void sewShirt()
+    {
+        Arrow4.GetComponent<CanvasGroup>().alpha = 0;
+        Machine.SetBool("SewOn", true);
+        Machine.GetComponent<AudioSource>().Play();
+        StartCoroutine(WaitTime(3.667f));
+    }
+
     public virtual void SetFinal()
     {
         Machine.SetBool("SewOn", false);

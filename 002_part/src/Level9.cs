@@ -72,6 +72,18 @@ public partial class Level9 : MonoBehaviour {
 		((CanvasGroup)(CanvasGroup)sp_btn.GetComponent(typeof(CanvasGroup))).interactable = true;
 	}
 	
+	public virtual void  Set2 (){
+		((CanvasGroup)(CanvasGroup)sp_btn.GetComponent(typeof(CanvasGroup))).alpha = 0;
+		((CanvasGroup)(CanvasGroup)sp_btn.GetComponent(typeof(CanvasGroup))).interactable = false;
+		((CanvasGroup)(CanvasGroup)sp_anim.GetComponent(typeof(CanvasGroup))).alpha = 1f;
+		if(sprayNumber == 0)
+			((Animator)(Animator)sp_anim.GetComponent(typeof(Animator))).Play("spray_anim");
+		else if(sprayNumber == 1)
+			((Animator)(Animator)sp_anim.GetComponent(typeof(Animator))).Play("spray_anim1");
+		Stages = 1;
+		StartCoroutine(WaitTime(2));
+	}
+	
 	public virtual void  Set4 (){
 		((CanvasGroup)(CanvasGroup)sp_btn.GetComponent(typeof(CanvasGroup))).alpha = 1f;
 		((Image)(Image)wrinkle.GetComponent(typeof(Image))).sprite = water_splash;
@@ -87,6 +99,23 @@ public partial class Level9 : MonoBehaviour {
 		((CanvasGroup)(CanvasGroup)IonBox.GetComponent(typeof(CanvasGroup))).alpha = 1f;
 		IonOn = true;
 		((CanvasGroup)(CanvasGroup)FLoader.GetComponent(typeof(CanvasGroup))).alpha = 1f;
+	}
+	
+	public virtual void  Set6 (){
+		((CanvasGroup)(CanvasGroup)IonBox.GetComponent(typeof(CanvasGroup))).alpha = 0;
+		((CanvasGroup)(CanvasGroup)FLoader.GetComponent(typeof(CanvasGroup))).alpha = 0;
+		((CanvasGroup)(CanvasGroup)ion_btn.GetComponent(typeof(CanvasGroup))).alpha = 1f;
+		((CanvasGroup)(CanvasGroup)mar_btn.GetComponent(typeof(CanvasGroup))).interactable = true;
+		((Text)(Text)help.GetComponent(typeof(Text))).text = "Click the marker to mark the cloth";
+	}
+	
+	public virtual void  Set7 (){
+		((Text)(Text)help.GetComponent(typeof(Text))).text = "Swipe on lines to mark";
+		((CanvasGroup)(CanvasGroup)mar_btn.GetComponent(typeof(CanvasGroup))).alpha = 0;
+		((CanvasGroup)(CanvasGroup)mar_btn.GetComponent(typeof(CanvasGroup))).interactable = false;
+		((CanvasGroup)(CanvasGroup)Marker_line.GetComponent(typeof(CanvasGroup))).alpha = 1f;
+		StartCoroutine(WaitTime3(1));
+		mcount = 1;
 	}
 	
 	public virtual void  Set8 (){

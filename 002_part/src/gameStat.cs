@@ -36,6 +36,7 @@ public class gameStat : UnityEngine.MonoBehaviour
     [System.NonSerialized] public static System.Int32 shirtDesi = default(System.Int32);
     [System.NonSerialized] public static System.Int32 shirtCola = default(System.Int32);
     [System.NonSerialized] public static System.Int32 shirtPatte = default(System.Int32);
+    [System.NonSerialized] public static System.Int32 shirtFlair = default(System.Int32);
     [System.NonSerialized] public static System.Int32 pantColor = default(System.Int32);
     [System.NonSerialized] public static System.Int32 pantPock = default(System.Int32);
     [System.NonSerialized] public static System.Int32 pantBelt = default(System.Int32);
