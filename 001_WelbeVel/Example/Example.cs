@@ -16,12 +16,8 @@ public static class Example
 {
     public static void Main()
     {
-        var popupPool = new PopupPool<PopupBase>(PopupPrefab());
-        var queue = new PopupQueue(popupPool, new PopupPool<PopupButton>(ButtonPrefab()),
-            new PopupPool<PopupImage>(Part("Image", null, typeof(Image), typeof(PopupImage)).GetComponent<PopupImage>()),
-            new PopupPool<PopupLabel>(Part("Label", null, typeof(Text), typeof(PopupLabel)).GetComponent<PopupLabel>()));
-        var runner = new GameObject("Runner").AddComponent<PopupRunner>();
-        runner.Init(queue, popupPool);
+        PopupQueue queue;
+        var runner = Join(out queue);
 
         var results = new List<string>();
         var yesRan = false;
@@ -41,13 +37,13 @@ public static class Example
             .SetCallback(record));
         runner.StartRunning();
 
-        var popup = Print();
+        var popup = Print(OpenPopup());
         Console.WriteLine("click YES");
         var yes = popup.transform.FindChild(PopupBase.ButtonsContainerName).GetComponentsInChildren<PopupButton>()
             .First(b => b.GetComponentInChildren<Text>().text == "YES");
         ((IPointerClickHandler)yes).OnPointerClick(new PointerEventData());
         Engine.Wait(0.1f);
-        Print();
+        Print(OpenPopup());
         Console.WriteLine("press Escape");
         Engine.Key(KeyCode.Escape);
         Engine.Wait(0.1f);
@@ -57,11 +53,27 @@ public static class Example
         Console.WriteLine("runner stopped: " + !Engine.IsRunning(runner));
     }
 
-    /// <summary>Prints the open popup's containers: a popup is open while its canvas is active.</summary>
-    static PopupBase Print()
+    /// <summary>The prefabs, their four pools, the PopupQueue and a PopupRunner, joined.</summary>
+    public static PopupRunner Join(out PopupQueue queue)
     {
-        var popup = Engine.Objects.Select(o => o.GetComponent<PopupBase>())
-            .First(p => p != null && p.GetComponentInChildren<Canvas>().gameObject.activeSelf);
+        var popupPool = new PopupPool<PopupBase>(PopupPrefab());
+        queue = new PopupQueue(popupPool, new PopupPool<PopupButton>(ButtonPrefab()),
+            new PopupPool<PopupImage>(Part("Image", null, typeof(Image), typeof(PopupImage)).GetComponent<PopupImage>()),
+            new PopupPool<PopupLabel>(Part("Label", null, typeof(Text), typeof(PopupLabel)).GetComponent<PopupLabel>()));
+        var runner = new GameObject("Runner").AddComponent<PopupRunner>();
+        runner.Init(queue, popupPool);
+        return runner;
+    }
+
+    /// <summary>A popup is open while its canvas is active; null when none is.</summary>
+    public static PopupBase OpenPopup()
+    {
+        return Engine.Objects.Select(o => o.GetComponent<PopupBase>())
+            .FirstOrDefault(p => p != null && p.GetComponentInChildren<Canvas>().gameObject.activeSelf);
+    }
+
+    static PopupBase Print(PopupBase popup)
+    {
         Console.WriteLine("open popup: " + popup.PopupName + ", body image " + popup.GetComponentInChildren<Canvas>().GetComponentInChildren<Image>().sprite.name);
         foreach (var name in new[] { PopupBase.TitleContainerName, PopupBase.DescriptionContainerName, PopupBase.ButtonsContainerName, PopupBase.CloseButtonContainerName })
         {
