@@ -164,7 +164,7 @@ public static class Player
     {
         var type = Type(name);
         var instance = Engine.Objects.SelectMany(o => o.GetComponents<MonoBehaviour>()).FirstOrDefault(b => b.GetType() == type);
-        foreach (var field in type.GetFields(All).Where(f => f.IsStatic || instance != null))
+        foreach (var field in type.GetFields(All | BindingFlags.DeclaredOnly).Where(f => f.IsStatic || instance != null))
         {
             Console.WriteLine(field.Name + " = " + Format(field.GetValue(field.IsStatic ? null : instance)));
         }

@@ -7,7 +7,10 @@ namespace UnityEngine
 {
     public class CanvasGroup : Behaviour
     {
-        public float alpha = 1f;
+        [SerializeField] float alphaValue = 1f;
+
+        public float alpha { get { return alphaValue; } set { alphaValue = Mathf.Clamp01(value); } }
+
         public bool interactable = true;
         public bool blocksRaycasts = true;
     }

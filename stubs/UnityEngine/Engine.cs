@@ -106,13 +106,13 @@ namespace UnityEngine
                     var array = Array.CreateInstance(type.GetElementType(), ArrayLength);
                     for (int i = 0; i < ArrayLength; i++)
                     {
-                        array.SetValue(SceneValue(type.GetElementType(), field.Name + "[" + i + "]"), i);
+                        array.SetValue(SceneValue(type.GetElementType(), field.Name + "[" + i + "]", owner), i);
                     }
                     field.SetValue(behaviour, array);
                 }
                 else if (IsSceneType(type))
                 {
-                    field.SetValue(behaviour, SceneValue(type, field.Name));
+                    field.SetValue(behaviour, SceneValue(type, field.Name, owner));
                 }
             }
             owner.SetActive(true);
@@ -250,18 +250,16 @@ namespace UnityEngine
             return type == typeof(Sprite) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type);
         }
 
-        static object SceneValue(Type type, string name)
+        /// <summary>A blank sprite, or a blank UI object under the script's object.</summary>
+        static object SceneValue(Type type, string name, GameObject parent)
         {
             if (type == typeof(Sprite))
             {
                 return new Sprite(name);
             }
-            if (type == typeof(GameObject))
-            {
-                return Blank(name);
-            }
             var owner = Blank(name);
-            return owner.GetComponent(type) ?? owner.AddComponent(type);
+            owner.transform.SetParent(parent.transform);
+            return type == typeof(GameObject) ? owner : owner.GetComponent(type) ?? owner.AddComponent(type);
         }
 
         static void Step(Coroutine coroutine)

@@ -23,6 +23,8 @@ namespace UnityEngine
         public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
 
         public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
+
+        public override string ToString() { return ((Vector3)this).ToString(); }
     }
 
     public struct Vector3
@@ -100,6 +102,8 @@ namespace UnityEngine
     public static class Mathf
     {
         public static float Sign(float f) { return f >= 0 ? 1f : -1f; }
+
+        public static float Clamp01(float value) { return Math.Max(0f, Math.Min(1f, value)); }
     }
 
     public static class Debug
