@@ -24,11 +24,7 @@ public class ClothTests : Scene
     /// marker's and the scissor's last line sprite.</summary>
     static void PrepareCloth(string level, string markScript, string cutScript, int marks, int cuts, string lastLine, string ready)
     {
-        Play($"load {level}\nset {level} IonSpeed 0.25\nadd {markScript}\nadd {cutScript}");
-        Group("sp_btn").interactable = false;
-        Group("ion_btn").interactable = false;
-        Group("mar_btn").interactable = false;
-        Play("wait 1.5");
+        Play($"load {level}\nset {level} IonSpeed 0.25\nadd {markScript}\nadd {cutScript}\nwait 1.5");
         Assert.True(Group("sp_btn").interactable);
 
         Play($"call {level} Set2\nwait 3");
@@ -84,8 +80,7 @@ public class ClothRuleTests : Scene
     public void SprayingGivesTheIronOnlyAtStageOne()
     {
         Play("load Level5");
-        var level = (Level5)Find("Level5").GetComponent<Level5>();
-        Group("ion_btn").interactable = false;
+        var level = Find("Level5").GetComponent<Level5>();
         level.StartCoroutine(level.WaitTime(0.1f));
         Engine.Wait(0.2f);
         Assert.False(Group("ion_btn").interactable);

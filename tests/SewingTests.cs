@@ -13,8 +13,6 @@ public class SewingTests : Scene
         Assert.Equal(1f, Group("Shirt").alpha);
         Assert.Equal(0f, Group("Arrow1").alpha);
         Assert.Equal(1f, Group("Arrow4").alpha);
-        Group("finalPanel").alpha = 0;
-        Group("ArrowLast").interactable = false;
 
         Play($"call {level} sewShirt\nwait 1");
         Assert.True(Find("Machine").GetComponent<Animator>().GetBool("SewOn"));

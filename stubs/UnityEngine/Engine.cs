@@ -240,9 +240,14 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>A blank UI object starts hidden: its CanvasGroup at alpha 0, not interactable, letting raycasts through.</summary>
         static GameObject Blank(string name)
         {
-            return new GameObject(name, typeof(RectTransform), typeof(CanvasGroup), typeof(Image), typeof(Text), typeof(Animator), typeof(AudioSource));
+            var blank = new GameObject(name, typeof(RectTransform), typeof(CanvasGroup), typeof(Image), typeof(Text), typeof(Animator), typeof(AudioSource));
+            var group = blank.GetComponent<CanvasGroup>();
+            group.alpha = 0;
+            group.interactable = group.blocksRaycasts = false;
+            return blank;
         }
 
         static bool IsSceneType(Type type)
