@@ -2,7 +2,7 @@
 // script wakes, Start before its first Update and Update once a frame, runs coroutines and repeating
 // invokes on a game clock, feeds input for a frame and loads scenes. Scenes are not shipped: a load
 // makes one object carrying the script named after the scene, with every serialized field that
-// refers to a scene object filled by a blank UI object named after the field.
+// refers to a scene object filled by a blank, hidden UI object under it, named after the field.
 using System;
 using System.Collections;
 using System.Collections.Generic;
