@@ -14,6 +14,8 @@ using WelbeVel.UI.Impl;
 
 public static class Example
 {
+    static readonly string[] Containers = new[] { PopupBase.TitleContainerName, PopupBase.DescriptionContainerName, PopupBase.ButtonsContainerName, PopupBase.CloseButtonContainerName };
+
     public static void Main()
     {
         PopupQueue queue;
@@ -75,7 +77,7 @@ public static class Example
     static PopupBase Print(PopupBase popup)
     {
         Console.WriteLine("open popup: " + popup.PopupName + ", body image " + popup.GetComponentInChildren<Canvas>().GetComponentInChildren<Image>().sprite.name);
-        foreach (var name in new[] { PopupBase.TitleContainerName, PopupBase.DescriptionContainerName, PopupBase.ButtonsContainerName, PopupBase.CloseButtonContainerName })
+        foreach (var name in Containers)
         {
             var container = popup.transform.FindChild(name);
             var parts = Enumerable.Range(0, container.childCount).Select(i => container.GetChild(i)).Select(part =>
@@ -98,7 +100,7 @@ public static class Example
     static PopupBase PopupPrefab()
     {
         var popup = Part("Popup", null);
-        foreach (var name in new[] { PopupBase.TitleContainerName, PopupBase.DescriptionContainerName, PopupBase.ButtonsContainerName, PopupBase.CloseButtonContainerName })
+        foreach (var name in Containers)
         {
             Part(name, popup.transform);
         }

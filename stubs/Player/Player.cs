@@ -99,8 +99,12 @@ public static class Player
 
     static object Instance(string script)
     {
-        return Engine.Objects.SelectMany(o => o.GetComponents<MonoBehaviour>()).FirstOrDefault(b => b.GetType().Name == script)
-            ?? throw new ArgumentException("no " + script + " in the scene");
+        return InstanceOf(Type(script)) ?? throw new ArgumentException("no " + script + " in the scene");
+    }
+
+    static MonoBehaviour InstanceOf(Type type)
+    {
+        return Engine.Objects.SelectMany(o => o.GetComponents<MonoBehaviour>()).FirstOrDefault(b => b.GetType() == type);
     }
 
     static float Number(string text)
@@ -163,7 +167,7 @@ public static class Player
     static void ShowClass(string name)
     {
         var type = Type(name);
-        var instance = Engine.Objects.SelectMany(o => o.GetComponents<MonoBehaviour>()).FirstOrDefault(b => b.GetType() == type);
+        var instance = InstanceOf(type);
         foreach (var field in type.GetFields(All | BindingFlags.DeclaredOnly).Where(f => f.IsStatic || instance != null))
         {
             Console.WriteLine(field.Name + " = " + Format(field.GetValue(field.IsStatic ? null : instance)));

@@ -72,7 +72,8 @@ namespace UnityEngine
         /// <summary>A scene load: within a frame it happens when the frame ends, as the engine's does.</summary>
         public static void Load(string sceneName)
         {
-            if (Script(sceneName) == null)
+            var script = Script(sceneName);
+            if (script == null)
             {
                 throw new ArgumentException("no such scene: " + sceneName);
             }
@@ -89,7 +90,7 @@ namespace UnityEngine
             coroutines.RemoveAll(c => c.owner.owner.destroyed);
             invokes.RemoveAll(i => i.owner.owner.destroyed);
             scene = sceneName;
-            Add(Script(sceneName));
+            Add(script);
         }
 
         /// <summary>A script on a new blank object, its scene fields filled, then woken.</summary>
