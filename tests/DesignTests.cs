@@ -107,7 +107,7 @@ public class DesignTests : Scene
         gameStat.pantColor = 9;
         gameStat.shirtCola = 2;
         gameStat.pantPock = 1;
-        var screenshot = Application.dataPath + "Screenshot.png";
+        var screenshot = Path.Combine(Application.dataPath, "Screenshot.png");
         File.Delete(screenshot);
 
         Play("load Level12");

@@ -148,14 +148,14 @@ public class Level12 : MonoBehaviour
 
 	public virtual void LoadAssets()
 	{
-		this.pantPP = (object[])Resources.LoadAll("ppattern");
-		this.pantP = (object[])Resources.LoadAll("ppocket");
-		this.pantB = (object[])Resources.LoadAll("pbelt");
-		this.shirtPP = (object[])Resources.LoadAll("pattern");
-		this.shirtP = (object[])Resources.LoadAll("pocket");
-		this.shirtB = (object[])Resources.LoadAll("button");
-		this.shirtD = (object[])Resources.LoadAll("design");
-		this.shirtC = (object[])Resources.LoadAll("colar");
+		this.pantPP = (object[])Resources.LoadAll("ppattern", typeof(Sprite));
+		this.pantP = (object[])Resources.LoadAll("ppocket", typeof(Sprite));
+		this.pantB = (object[])Resources.LoadAll("pbelt", typeof(Sprite));
+		this.shirtPP = (object[])Resources.LoadAll("pattern", typeof(Sprite));
+		this.shirtP = (object[])Resources.LoadAll("pocket", typeof(Sprite));
+		this.shirtB = (object[])Resources.LoadAll("button", typeof(Sprite));
+		this.shirtD = (object[])Resources.LoadAll("design", typeof(Sprite));
+		this.shirtC = (object[])Resources.LoadAll("colar", typeof(Sprite));
 		((Image)((Component)this.sColor).GetComponent(typeof(Image))).CrossFadeColor((Color)gameStat.colors[gameStat.shirtColor], 0.4f, true, false);
 		((Image)((Component)this.pColor).GetComponent(typeof(Image))).CrossFadeColor((Color)gameStat.colors[gameStat.pantColor], 0.4f, true, false);
 		if (gameStat.pantBelt != 0)
@@ -234,7 +234,7 @@ public class Level12 : MonoBehaviour
 
 	public virtual void ScreenShot()
 	{
-		Application.CaptureScreenshot(RuntimeServices.op_Addition(Application.dataPath, "Screenshot.png"));
+		Application.CaptureScreenshot(RuntimeServices.op_Addition(Application.dataPath, "/Screenshot.png"));
 	}
 
 	public virtual void Main()

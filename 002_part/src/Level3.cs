@@ -64,14 +64,14 @@ public class Level3 : MonoBehaviour
 
 	public virtual void Start()
 	{
-		shirtPP = (object[])Resources.LoadAll("pattern");
-		this.shirtP = (object[])Resources.LoadAll("pocket");
-		this.shirtB = (object[])Resources.LoadAll("button");
-		this.shirtD = (object[])Resources.LoadAll("design");
-		this.shirtC = (object[])Resources.LoadAll("colar");
-		this.pantPP = (object[])Resources.LoadAll("ppattern");
-		this.pantP = (object[])Resources.LoadAll("ppocket");
-		this.pantB = (object[])Resources.LoadAll("pbelt");
+		shirtPP = (object[])Resources.LoadAll("pattern", typeof(Sprite));
+		this.shirtP = (object[])Resources.LoadAll("pocket", typeof(Sprite));
+		this.shirtB = (object[])Resources.LoadAll("button", typeof(Sprite));
+		this.shirtD = (object[])Resources.LoadAll("design", typeof(Sprite));
+		this.shirtC = (object[])Resources.LoadAll("colar", typeof(Sprite));
+		this.pantPP = (object[])Resources.LoadAll("ppattern", typeof(Sprite));
+		this.pantP = (object[])Resources.LoadAll("ppocket", typeof(Sprite));
+		this.pantB = (object[])Resources.LoadAll("pbelt", typeof(Sprite));
 		if (gameStat.LevelShirt == 1)
 		{
 			this.SetShirt();

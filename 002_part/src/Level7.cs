@@ -39,11 +39,11 @@ public class Level7 : MonoBehaviour {
 		((CanvasGroup)(CanvasGroup)ButtonTray.GetComponent(typeof(CanvasGroup))).interactable = true;
 		((CanvasGroup)(CanvasGroup)ButtonTray.GetComponent(typeof(CanvasGroup))).blocksRaycasts = true;	
 		}
-		shirtPP = (object[])Resources.LoadAll("pattern");
-		shirtP = (object[])Resources.LoadAll("pocket");
-		shirtB = (object[])Resources.LoadAll("button");
-		shirtD = (object[])Resources.LoadAll("colar");
-		shirtC = (object[])Resources.LoadAll("design");
+		shirtPP = (object[])Resources.LoadAll("pattern", typeof(Sprite));
+		shirtP = (object[])Resources.LoadAll("pocket", typeof(Sprite));
+		shirtB = (object[])Resources.LoadAll("button", typeof(Sprite));
+		shirtD = (object[])Resources.LoadAll("colar", typeof(Sprite));
+		shirtC = (object[])Resources.LoadAll("design", typeof(Sprite));
 		
 		SetColor();
 		

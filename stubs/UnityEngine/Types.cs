@@ -161,6 +161,11 @@ namespace UnityEngine
         public Sprite(string name) { this.name = name; }
     }
 
+    public class Texture2D : Object
+    {
+        public Texture2D(string name) { this.name = name; }
+    }
+
     public class TextAsset : Object
     {
     }
@@ -193,7 +198,7 @@ namespace UnityEngine
 
         public static event Action quitting;
 
-        public static string dataPath { get { return Path.Combine(AppContext.BaseDirectory, "Assets"); } }
+        public static string dataPath { get { return Directory.CreateDirectory(Path.Combine(AppContext.BaseDirectory, "Assets")).FullName; } }
 
         public static void LoadLevel(string name) { SceneManagement.SceneManager.LoadScene(name); }
 
@@ -206,7 +211,10 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Each image in a Resources folder beside the program is a Sprite named after its file.</summary>
+    /// <summary>
+    /// Each image in a Resources folder beside the program is imported as a sprite: a Texture2D and
+    /// its Sprite, both named after the file.
+    /// </summary>
     public static class Resources
     {
         public static Object[] LoadAll(string path)
@@ -217,7 +225,13 @@ namespace UnityEngine
                 return new Object[0];
             }
             return Directory.GetFiles(folder).OrderBy(f => f, StringComparer.Ordinal)
-                .Select(f => (Object)new Sprite(Path.GetFileNameWithoutExtension(f))).ToArray();
+                .Select(Path.GetFileNameWithoutExtension)
+                .SelectMany(name => new Object[] { new Texture2D(name), new Sprite(name) }).ToArray();
+        }
+
+        public static Object[] LoadAll(string path, Type systemTypeType)
+        {
+            return LoadAll(path).Where(systemTypeType.IsInstanceOfType).ToArray();
         }
     }
 }
