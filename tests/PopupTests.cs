@@ -95,7 +95,8 @@ public class PopupTests : Scene
     [Fact]
     public void PartsGoBackToTheirPoolsAndTheNextPopupReusesThem()
     {
-        queue.Enqueue(Popup("First", PopupButtonData.DefaultYesButton(null), PopupButtonData.DefaultNoButton(null)).AddLabel(new PopupLabelData(PopupLabelType.Title, "A")));
+        queue.Enqueue(Popup("First", PopupButtonData.DefaultYesButton(null), PopupButtonData.DefaultNoButton(null)).AddLabel(new PopupLabelData(PopupLabelType.Title, "A"))
+            .AddImage(new PopupImageData(PopupImageType.Body, new Sprite("cloth"))));
         queue.Enqueue(Popup("Second", PopupButtonData.DefaultYesButton(null), PopupButtonData.DefaultNoButton(null)).AddLabel(new PopupLabelData(PopupLabelType.Title, "B")));
         runner.StartRunning();
         var firstParts = Example.OpenPopup().GetComponentsInChildren<PopupButton>();
@@ -106,6 +107,7 @@ public class PopupTests : Scene
         Engine.Frame();
 
         Assert.Equal(new[] { "B" }, Contents(PopupBase.TitleContainerName));
+        Assert.False(Example.OpenPopup().GetComponentInChildren<Canvas>().GetComponentInChildren<Image>().enabled);
         Assert.Equal(objects, Engine.Objects.Count());
         Assert.Equal(firstParts.OrderBy(b => b.GetHashCode()), Example.OpenPopup().GetComponentsInChildren<PopupButton>().OrderBy(b => b.GetHashCode()));
     }

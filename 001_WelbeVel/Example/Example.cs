@@ -76,7 +76,8 @@ public static class Example
 
     static PopupBase Print(PopupBase popup)
     {
-        Console.WriteLine("open popup: " + popup.PopupName + ", body image " + popup.GetComponentInChildren<Canvas>().GetComponentInChildren<Image>().sprite.name);
+        var body = popup.GetComponentInChildren<Canvas>().GetComponentInChildren<Image>();
+        Console.WriteLine("open popup: " + popup.PopupName + ", body image " + (body.enabled ? body.sprite.name : "hidden"));
         foreach (var name in Containers)
         {
             var container = popup.transform.FindChild(name);

@@ -3,8 +3,8 @@
  * from a PopupData, using pooled labels, images and buttons. Show stores the result callback and
  * turns the canvas on. A button press or the Escape key reports the choice through ButtonPressed,
  * which calls the callback first and then Hide; Hide returns every pooled child to its pool,
- * detaches it and unhooks the button data. The expected order is Init, then Show, then Subscribe
- * for any extra listeners.
+ * detaches it, unhooks the button data and hides the body image. The expected order is Init,
+ * then Show, then Subscribe for any extra listeners.
  */
 using System;
 using UnityEngine;
@@ -36,7 +36,7 @@ namespace WelbeVel.UI.Api
         [SerializeField] protected RectTransform buttonsContainer;
         /// <summary>
         /// bodyImage is a fixed child, not pooled. Body image data is applied to it directly, and
-        /// it is never returned to a pool.
+        /// it is never returned to a pool. Hide hides it until a popup with a Body image shows it.
         /// </summary>
         [SerializeField] protected PopupImage bodyImage;
         /// <summary>
@@ -141,6 +141,7 @@ namespace WelbeVel.UI.Api
                     {
                         // Several Body entries all overwrite the same bodyImage, so the last one
                         // in the array wins.
+                        bodyImage.GetComponent<Image>().enabled = true;
                         bodyImage.Init(imageData);
                     }
                 }
@@ -265,6 +266,11 @@ namespace WelbeVel.UI.Api
             CleanupDescription();
             CleanupCloseButton();
             CleanupData();
+
+            if (bodyImage != null)
+            {
+                bodyImage.GetComponent<Image>().enabled = false;
+            }
         }
 
         void CleanupButtons()
