@@ -65,8 +65,8 @@ public Transform ArrowLast;
 	}
 
 	public virtual void SetColor () {
-		ClothColor.GetComponent<UnityEngine.UI.Image>().CrossFadeColor((Color)gameStat.colors[gameStat.pantColor],0.4f, true, false);
-		ClothColor2.GetComponent<UnityEngine.UI.Image>().CrossFadeColor((Color)gameStat.colors[gameStat.pantColor],0.4f, true, false);
+		ClothColor.GetComponent<UnityEngine.UI.Image>().CrossFadeColor(gameStat.colors[gameStat.pantColor],0.4f, true, false);
+		ClothColor2.GetComponent<UnityEngine.UI.Image>().CrossFadeColor(gameStat.colors[gameStat.pantColor],0.4f, true, false);
 	}
 
 	public virtual void SetLineColor () {

@@ -23,9 +23,9 @@ public Transform[] Buttons;
 		ButtonTray.GetComponent<CanvasGroup>().alpha=0;
 		ButtonTray.GetComponent<CanvasGroup>().interactable=false;
 		ButtonTray.GetComponent<CanvasGroup>().blocksRaycasts=false;
-		pantPP=Resources.LoadAll("ppattern", typeof(Sprite)) as object[];
-		pantP=Resources.LoadAll("ppocket", typeof(Sprite)) as object[];
-		pantB=Resources.LoadAll("pbelt", typeof(Sprite)) as object[];
+		pantPP=Resources.LoadAll("ppattern", typeof(Sprite));
+		pantP=Resources.LoadAll("ppocket", typeof(Sprite));
+		pantB=Resources.LoadAll("pbelt", typeof(Sprite));
 		SetColor ();
 		NextButton.GetComponent<CanvasGroup>().alpha=1;
 		NextButton.GetComponent<CanvasGroup>().interactable=true;
@@ -35,7 +35,7 @@ public Transform[] Buttons;
 	}
 
 	public virtual void SetColor () {
-		pantCloth.GetComponent<UnityEngine.UI.Image>().CrossFadeColor((Color)gameStat.colors[gameStat.pantColor],0.4f, true, false);
+		pantCloth.GetComponent<UnityEngine.UI.Image>().CrossFadeColor(gameStat.colors[gameStat.pantColor],0.4f, true, false);
 
 	}
 

@@ -8,7 +8,7 @@ public class Level8 : MonoBehaviour {
 	public Transform ClothColor;
 	
 	public virtual void  ChangeColor ( int cno  ){
-		((Image)(Image)ClothColor.GetComponent(typeof(Image))).CrossFadeColor(gameStat.colors[cno],0.4f,true,false);
+		ClothColor.GetComponent<Image>().CrossFadeColor(gameStat.colors[cno],0.4f,true,false);
 		gameStat.pantColor = cno;
 	}
 }

@@ -35,11 +35,11 @@ public class MarkLineSwipe : MonoBehaviour {
 						if (swipeValue > 0){
 							Debug.Log("Oh?");
 						Level5.mcount = Level5.mcount + 1;
-						((Image)(Image)Swipe.GetComponent(typeof(Image))).sprite = MLines[Level5.mcount];
+						Swipe.GetComponent<Image>().sprite = MLines[Level5.mcount];
 						}//up swipe
 						else if (swipeValue < 0){
 							Level5.mcount = Level5.mcount + 1;
-							((Image)(Image)Swipe.GetComponent(typeof(Image))).sprite = MLines[Level5.mcount];
+							Swipe.GetComponent<Image>().sprite = MLines[Level5.mcount];
 						}//down swipe
 					}
 					else if (swipeDistH > minSwipeDistX)
@@ -48,12 +48,12 @@ public class MarkLineSwipe : MonoBehaviour {
 						if (swipeValue > 0)
 						{
 							Level5.mcount = Level5.mcount + 1;
-							((Image)(Image)Swipe.GetComponent(typeof(Image))).sprite = MLines[Level5.mcount];
+							Swipe.GetComponent<Image>().sprite = MLines[Level5.mcount];
 						}//right swipe
 						else if (swipeValue < 0)
 						{
 							Level5.mcount = Level5.mcount + 1;
-							((Image)(Image)Swipe.GetComponent(typeof(Image))).sprite = MLines[Level5.mcount];
+							Swipe.GetComponent<Image>().sprite = MLines[Level5.mcount];
 						}//left swipe
 					}
 					break;

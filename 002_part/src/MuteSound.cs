@@ -7,22 +7,22 @@ public class MuteSound : UnityEngine.MonoBehaviour
     {
         if (UnityEngine.AudioListener.volume != 0)
         {
-            UnityEngine.AudioListener.volume = (System.Single)0;
-            ((((UnityEngine.UI.Image)(this.GetComponent<UnityEngine.UI.Image>())))).sprite = this.SpSwap[0];
+            UnityEngine.AudioListener.volume = 0;
+            this.GetComponent<UnityEngine.UI.Image>().sprite = this.SpSwap[0];
         }
         else
         {
             UnityEngine.AudioListener.volume = 0.5f;
-            ((((UnityEngine.UI.Image)(this.GetComponent<UnityEngine.UI.Image>())))).sprite = this.SpSwap[1];
+            this.GetComponent<UnityEngine.UI.Image>().sprite = this.SpSwap[1];
         }
     }
 
     public virtual void Update()
     {
         if (UnityEngine.AudioListener.volume != 0)
-            ((((UnityEngine.UI.Image)(this.GetComponent<UnityEngine.UI.Image>())))).sprite = this.SpSwap[1];
+            this.GetComponent<UnityEngine.UI.Image>().sprite = this.SpSwap[1];
         else
-            ((((UnityEngine.UI.Image)(this.GetComponent<UnityEngine.UI.Image>())))).sprite = this.SpSwap[0];
+            this.GetComponent<UnityEngine.UI.Image>().sprite = this.SpSwap[0];
     }
 
     public virtual void Main()

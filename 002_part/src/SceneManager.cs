@@ -3,7 +3,7 @@ public class SceneManager : UnityEngine.MonoBehaviour
 {
     public virtual void LoadLevel(string lname)
     {
-        this.StartCoroutine(this.WaitTime((System.Single)0.3f, lname));
+        this.StartCoroutine(this.WaitTime(0.3f, lname));
     }
 
     public virtual System.Collections.IEnumerator WaitTime(System.Single time, string lname)

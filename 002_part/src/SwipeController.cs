@@ -11,49 +11,45 @@ public class SwipeController : UnityEngine.MonoBehaviour
 		if (Level9.StartMark && UnityEngine.Input.touchCount > 0)
 		{
 			UnityEngine.Touch touch = UnityEngine.Input.touches[0];
-			UnityEngine.TouchPhase touchPhase = touch.phase;
-			UnityEngine.TouchPhase tp = touchPhase;
-			switch (tp)
+			switch (touch.phase)
 			{
 				case UnityEngine.TouchPhase.Began:
 					this.startPos = touch.position;
 					break;
 				case UnityEngine.TouchPhase.Ended:
-					System.Single swipeDistVertical = default(System.Single);
-					swipeDistVertical = (new UnityEngine.Vector3(0, touch.position.y, 0) - new UnityEngine.Vector3(0, this.startPos.y, 0)).magnitude;
-					System.Single swipeDistHorizontal = default(System.Single);
-					swipeDistHorizontal = (new UnityEngine.Vector3(touch.position.x, 0, 0) - new UnityEngine.Vector3(this.startPos.x, 0, 0)).magnitude;
+					System.Single swipeDistVertical = (new UnityEngine.Vector3(0, touch.position.y, 0) - new UnityEngine.Vector3(0, this.startPos.y, 0)).magnitude;
+					System.Single swipeDistHorizontal = (new UnityEngine.Vector3(touch.position.x, 0, 0) - new UnityEngine.Vector3(this.startPos.x, 0, 0)).magnitude;
 					System.Single swipeValue = default(System.Single);
 					if (swipeDistVertical > this.minSwipeDistY)
 					{
-						swipeValue = (System.Single)UnityEngine.Mathf.Sign(touch.position.y - this.startPos.y);
+						swipeValue = UnityEngine.Mathf.Sign(touch.position.y - this.startPos.y);
 						if (swipeValue > 0)
 						{
-							// //'sawp up'
+							// swipe up
 							Level9.mcount++;
-							((((UnityEngine.UI.Image)(this.Swipe.GetComponent<UnityEngine.UI.Image>())))).sprite = this.MLines[Level9.mcount];
+							this.Swipe.GetComponent<UnityEngine.UI.Image>().sprite = this.MLines[Level9.mcount];
 						}
 						else if (swipeValue < 0)
 						{
-							// //'sawp down'
+							// swipe down
 							Level9.mcount++;
-							((((UnityEngine.UI.Image)(this.Swipe.GetComponent<UnityEngine.UI.Image>())))).sprite = this.MLines[Level9.mcount];
+							this.Swipe.GetComponent<UnityEngine.UI.Image>().sprite = this.MLines[Level9.mcount];
 						}
 					}
 					else if (swipeDistHorizontal > this.minSwipeDistX)
 					{
-						swipeValue = (System.Single)UnityEngine.Mathf.Sign(touch.position.x - this.startPos.x);
+						swipeValue = UnityEngine.Mathf.Sign(touch.position.x - this.startPos.x);
 						if (swipeValue > 0)
 						{
-							// //'swap right
+							// swipe right
 							Level9.mcount++;
-							((((UnityEngine.UI.Image)(this.Swipe.GetComponent<UnityEngine.UI.Image>())))).sprite = this.MLines[Level9.mcount];
+							this.Swipe.GetComponent<UnityEngine.UI.Image>().sprite = this.MLines[Level9.mcount];
 						}
 						else if (swipeValue < 0)
 						{
-							// //'swap left'
+							// swipe left
 							Level9.mcount++;
-							((((UnityEngine.UI.Image)(this.Swipe.GetComponent<UnityEngine.UI.Image>())))).sprite = this.MLines[Level9.mcount];
+							this.Swipe.GetComponent<UnityEngine.UI.Image>().sprite = this.MLines[Level9.mcount];
 						}
 					}
 

@@ -46,15 +46,15 @@ public class gameStat : UnityEngine.MonoBehaviour
     {
         if (mode)
         {
-            ((((UnityEngine.CanvasGroup)(GameObj.GetComponent<UnityEngine.CanvasGroup>())))).alpha = 1f;
-            ((((UnityEngine.CanvasGroup)(GameObj.GetComponent<UnityEngine.CanvasGroup>())))).interactable = true;
-            ((((UnityEngine.CanvasGroup)(GameObj.GetComponent<UnityEngine.CanvasGroup>())))).blocksRaycasts = true;
+            GameObj.GetComponent<UnityEngine.CanvasGroup>().alpha = 1f;
+            GameObj.GetComponent<UnityEngine.CanvasGroup>().interactable = true;
+            GameObj.GetComponent<UnityEngine.CanvasGroup>().blocksRaycasts = true;
         }
         else
         {
-            ((((UnityEngine.CanvasGroup)(GameObj.GetComponent<UnityEngine.CanvasGroup>())))).alpha = 0;
-            ((((UnityEngine.CanvasGroup)(GameObj.GetComponent<UnityEngine.CanvasGroup>())))).interactable = false;
-            ((((UnityEngine.CanvasGroup)(GameObj.GetComponent<UnityEngine.CanvasGroup>())))).blocksRaycasts = false;
+            GameObj.GetComponent<UnityEngine.CanvasGroup>().alpha = 0;
+            GameObj.GetComponent<UnityEngine.CanvasGroup>().interactable = false;
+            GameObj.GetComponent<UnityEngine.CanvasGroup>().blocksRaycasts = false;
         }
     }
 
@@ -62,15 +62,15 @@ public class gameStat : UnityEngine.MonoBehaviour
     {
         if (mode)
         {
-            ((((UnityEngine.CanvasGroup)(GameObj.GetComponent<UnityEngine.CanvasGroup>())))).alpha = 1f;
-            ((((UnityEngine.CanvasGroup)(GameObj.GetComponent<UnityEngine.CanvasGroup>())))).interactable = true;
-            ((((UnityEngine.CanvasGroup)(GameObj.GetComponent<UnityEngine.CanvasGroup>())))).blocksRaycasts = true;
+            GameObj.GetComponent<UnityEngine.CanvasGroup>().alpha = 1f;
+            GameObj.GetComponent<UnityEngine.CanvasGroup>().interactable = true;
+            GameObj.GetComponent<UnityEngine.CanvasGroup>().blocksRaycasts = true;
         }
         else
         {
-            ((((UnityEngine.CanvasGroup)(GameObj.GetComponent<UnityEngine.CanvasGroup>())))).alpha = 0;
-            ((((UnityEngine.CanvasGroup)(GameObj.GetComponent<UnityEngine.CanvasGroup>())))).interactable = false;
-            ((((UnityEngine.CanvasGroup)(GameObj.GetComponent<UnityEngine.CanvasGroup>())))).blocksRaycasts = false;
+            GameObj.GetComponent<UnityEngine.CanvasGroup>().alpha = 0;
+            GameObj.GetComponent<UnityEngine.CanvasGroup>().interactable = false;
+            GameObj.GetComponent<UnityEngine.CanvasGroup>().blocksRaycasts = false;
         }
     }
 
@@ -91,11 +91,10 @@ public class gameStat : UnityEngine.MonoBehaviour
 
     public static void SetInteractive(UnityEngine.Transform GameObj, System.Boolean mode)
     {
-        UnityEngine.CanvasGroup[] coms = null;
-        coms = (UnityEngine.CanvasGroup[])(GameObj.gameObject.GetComponents<UnityEngine.CanvasGroup>());
-        if (((coms) != (null)) && ((((System.Array)(coms)).Length) > 0))
+        UnityEngine.CanvasGroup[] coms = GameObj.gameObject.GetComponents<UnityEngine.CanvasGroup>();
+        if (coms != null && coms.Length > 0)
         {
-            for (var c = 0; c < ((((System.Array)(coms)).Length)); c++)
+            for (var c = 0; c < coms.Length; c++)
             {
                 var com = coms[c];
                 if (mode)
