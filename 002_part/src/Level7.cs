@@ -30,61 +30,61 @@ public class Level7 : MonoBehaviour {
 	
 	public virtual void  Start (){
 		if(gameStat.shirtFlair == 0){
-			((CanvasGroup)(CanvasGroup)ButtonTray.GetComponent(typeof(CanvasGroup))).alpha = 0f;
-			((CanvasGroup)(CanvasGroup)ButtonTray.GetComponent(typeof(CanvasGroup))).interactable = false;
-		 	((CanvasGroup)(CanvasGroup)ButtonTray.GetComponent(typeof(CanvasGroup))).blocksRaycasts = false;
+			ButtonTray.GetComponent<CanvasGroup>().alpha = 0f;
+			ButtonTray.GetComponent<CanvasGroup>().interactable = false;
+		 	ButtonTray.GetComponent<CanvasGroup>().blocksRaycasts = false;
 		}
 		else{
-		((CanvasGroup)(CanvasGroup)ButtonTray.GetComponent(typeof(CanvasGroup))).alpha = 1;
-		((CanvasGroup)(CanvasGroup)ButtonTray.GetComponent(typeof(CanvasGroup))).interactable = true;
-		((CanvasGroup)(CanvasGroup)ButtonTray.GetComponent(typeof(CanvasGroup))).blocksRaycasts = true;	
+		ButtonTray.GetComponent<CanvasGroup>().alpha = 1;
+		ButtonTray.GetComponent<CanvasGroup>().interactable = true;
+		ButtonTray.GetComponent<CanvasGroup>().blocksRaycasts = true;	
 		}
-		shirtPP = (object[])Resources.LoadAll("pattern", typeof(Sprite));
-		shirtP = (object[])Resources.LoadAll("pocket", typeof(Sprite));
-		shirtB = (object[])Resources.LoadAll("button", typeof(Sprite));
-		shirtD = (object[])Resources.LoadAll("colar", typeof(Sprite));
-		shirtC = (object[])Resources.LoadAll("design", typeof(Sprite));
+		shirtPP = Resources.LoadAll("pattern", typeof(Sprite));
+		shirtP = Resources.LoadAll("pocket", typeof(Sprite));
+		shirtB = Resources.LoadAll("button", typeof(Sprite));
+		shirtD = Resources.LoadAll("colar", typeof(Sprite));
+		shirtC = Resources.LoadAll("design", typeof(Sprite));
 		
 		SetColor();
 		
 		//reset arrow on start
-		((CanvasGroup)(CanvasGroup)NextButton.GetComponent(typeof(CanvasGroup))).alpha = 1f;
-		((CanvasGroup)(CanvasGroup)NextButton.GetComponent(typeof(CanvasGroup))).interactable = true;
-		((CanvasGroup)(CanvasGroup)NextButton.GetComponent(typeof(CanvasGroup))).blocksRaycasts = true;
+		NextButton.GetComponent<CanvasGroup>().alpha = 1f;
+		NextButton.GetComponent<CanvasGroup>().interactable = true;
+		NextButton.GetComponent<CanvasGroup>().blocksRaycasts = true;
 		
 		gameStat.LevelShirt = 1;
 	}
 
 	public virtual void  SetColor (){
-		((Image)(Image)shirtCloth.GetComponent(typeof(Image))).CrossFadeColor(gameStat.colors[gameStat.shirtColor],0.4f,true,false);
+		shirtCloth.GetComponent<Image>().CrossFadeColor(gameStat.colors[gameStat.shirtColor],0.4f,true,false);
 	}
 	
 	public virtual void  MoveTrayIn ( int cno  ){
 		OutButton = CurButton;
 		CurButton = cno;
-		((CanvasGroup)(CanvasGroup)ButtonTray.GetComponent(typeof(CanvasGroup))).alpha = 1;
-		((CanvasGroup)(CanvasGroup)ButtonTray.GetComponent(typeof(CanvasGroup))).interactable = true;
-		((CanvasGroup)(CanvasGroup)ButtonTray.GetComponent(typeof(CanvasGroup))).blocksRaycasts = true;	
-		((CanvasGroup)(CanvasGroup)Buttons[CurButton].GetComponent(typeof(CanvasGroup))).alpha = 1;
-		((CanvasGroup)(CanvasGroup)Buttons[CurButton].GetComponent(typeof(CanvasGroup))).interactable = true;
-		((CanvasGroup)(CanvasGroup)Buttons[CurButton].GetComponent(typeof(CanvasGroup))).blocksRaycasts = true;
+		ButtonTray.GetComponent<CanvasGroup>().alpha = 1;
+		ButtonTray.GetComponent<CanvasGroup>().interactable = true;
+		ButtonTray.GetComponent<CanvasGroup>().blocksRaycasts = true;	
+		Buttons[CurButton].GetComponent<CanvasGroup>().alpha = 1;
+		Buttons[CurButton].GetComponent<CanvasGroup>().interactable = true;
+		Buttons[CurButton].GetComponent<CanvasGroup>().blocksRaycasts = true;
 		if(CurButton!=OutButton){
-			((CanvasGroup)(CanvasGroup)Buttons[OutButton].GetComponent(typeof(CanvasGroup))).alpha = 0;
-			((CanvasGroup)(CanvasGroup)Buttons[OutButton].GetComponent(typeof(CanvasGroup))).interactable = false;
-			((CanvasGroup)(CanvasGroup)Buttons[OutButton].GetComponent(typeof(CanvasGroup))).blocksRaycasts = false;	
+			Buttons[OutButton].GetComponent<CanvasGroup>().alpha = 0;
+			Buttons[OutButton].GetComponent<CanvasGroup>().interactable = false;
+			Buttons[OutButton].GetComponent<CanvasGroup>().blocksRaycasts = false;	
 			}
 	}
 	
 	public virtual void  resetNP (){
 		//reset arrow on next
-		((CanvasGroup)(CanvasGroup)NextButton.GetComponent(typeof(CanvasGroup))).alpha = 1;
-		((CanvasGroup)(CanvasGroup)NextButton.GetComponent(typeof(CanvasGroup))).interactable = true;
-		((CanvasGroup)(CanvasGroup)NextButton.GetComponent(typeof(CanvasGroup))).blocksRaycasts = true;
+		NextButton.GetComponent<CanvasGroup>().alpha = 1;
+		NextButton.GetComponent<CanvasGroup>().interactable = true;
+		NextButton.GetComponent<CanvasGroup>().blocksRaycasts = true;
 		
 		//reset arrow on prev
-		((CanvasGroup)(CanvasGroup)PrevButton.GetComponent(typeof(CanvasGroup))).alpha = 0;
-		((CanvasGroup)(CanvasGroup)PrevButton.GetComponent(typeof(CanvasGroup))).interactable = false;
-		((CanvasGroup)(CanvasGroup)PrevButton.GetComponent(typeof(CanvasGroup))).blocksRaycasts = false;		
+		PrevButton.GetComponent<CanvasGroup>().alpha = 0;
+		PrevButton.GetComponent<CanvasGroup>().interactable = false;
+		PrevButton.GetComponent<CanvasGroup>().blocksRaycasts = false;		
 	}
 	
 	public virtual void  NextBtn (){
@@ -102,14 +102,14 @@ public class Level7 : MonoBehaviour {
 		MoveTrayIn(num);
 		
 		//hide arrow on next
-		((CanvasGroup)(CanvasGroup)NextButton.GetComponent(typeof(CanvasGroup))).alpha = 0;
-		((CanvasGroup)(CanvasGroup)NextButton.GetComponent(typeof(CanvasGroup))).interactable = false;
-		((CanvasGroup)(CanvasGroup)NextButton.GetComponent(typeof(CanvasGroup))).blocksRaycasts = false;
+		NextButton.GetComponent<CanvasGroup>().alpha = 0;
+		NextButton.GetComponent<CanvasGroup>().interactable = false;
+		NextButton.GetComponent<CanvasGroup>().blocksRaycasts = false;
 		
 		//show arrow on prev
-		((CanvasGroup)(CanvasGroup)PrevButton.GetComponent(typeof(CanvasGroup))).alpha = 1;
-		((CanvasGroup)(CanvasGroup)PrevButton.GetComponent(typeof(CanvasGroup))).interactable = true;
-		((CanvasGroup)(CanvasGroup)PrevButton.GetComponent(typeof(CanvasGroup))).blocksRaycasts = true;		
+		PrevButton.GetComponent<CanvasGroup>().alpha = 1;
+		PrevButton.GetComponent<CanvasGroup>().interactable = true;
+		PrevButton.GetComponent<CanvasGroup>().blocksRaycasts = true;		
 	}
 	
 	public virtual void  PrevBtn (){
@@ -127,14 +127,14 @@ public class Level7 : MonoBehaviour {
 		MoveTrayIn(num);
 		
 		//hide arrow on prev
-		((CanvasGroup)(CanvasGroup)PrevButton.GetComponent(typeof(CanvasGroup))).alpha = 0;
-		((CanvasGroup)(CanvasGroup)PrevButton.GetComponent(typeof(CanvasGroup))).interactable = false;
-		((CanvasGroup)(CanvasGroup)PrevButton.GetComponent(typeof(CanvasGroup))).blocksRaycasts = false;
+		PrevButton.GetComponent<CanvasGroup>().alpha = 0;
+		PrevButton.GetComponent<CanvasGroup>().interactable = false;
+		PrevButton.GetComponent<CanvasGroup>().blocksRaycasts = false;
 		
 		//show arrow on next
-		((CanvasGroup)(CanvasGroup)NextButton.GetComponent(typeof(CanvasGroup))).alpha = 1;
-		((CanvasGroup)(CanvasGroup)NextButton.GetComponent(typeof(CanvasGroup))).interactable = true;
-		((CanvasGroup)(CanvasGroup)NextButton.GetComponent(typeof(CanvasGroup))).blocksRaycasts = true;	
+		NextButton.GetComponent<CanvasGroup>().alpha = 1;
+		NextButton.GetComponent<CanvasGroup>().interactable = true;
+		NextButton.GetComponent<CanvasGroup>().blocksRaycasts = true;	
 	}
 	
 	public virtual void  ChangeButton ( int bno  ){
@@ -142,12 +142,12 @@ public class Level7 : MonoBehaviour {
 		
 		if(bno != 0)
 		{
-			((CanvasGroup)(CanvasGroup)shirtbutton.GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			((Image)(Image)shirtbutton.GetComponent(typeof(Image))).sprite = (Sprite)shirtB[bno];
+			shirtbutton.GetComponent<CanvasGroup>().alpha = 1f;
+			shirtbutton.GetComponent<Image>().sprite = (Sprite)shirtB[bno];
 			gameStat.shirtButt = bno;
 		}
 		else{
-			((CanvasGroup)(CanvasGroup)shirtbutton.GetComponent(typeof(CanvasGroup))).alpha = 0f;
+			shirtbutton.GetComponent<CanvasGroup>().alpha = 0f;
 			gameStat.shirtButt = bno;
 		}
 	}
@@ -156,12 +156,12 @@ public class Level7 : MonoBehaviour {
 			
 		if(pno != 0)
 		{
-			((CanvasGroup)(CanvasGroup)shirtpocket.GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			((Image)(Image)shirtpocket.GetComponent(typeof(Image))).sprite = (Sprite)shirtP[pno];
+			shirtpocket.GetComponent<CanvasGroup>().alpha = 1f;
+			shirtpocket.GetComponent<Image>().sprite = (Sprite)shirtP[pno];
 			gameStat.shirtPock = pno;
 		}
 		else{
-			((CanvasGroup)(CanvasGroup)shirtpocket.GetComponent(typeof(CanvasGroup))).alpha = 0f;
+			shirtpocket.GetComponent<CanvasGroup>().alpha = 0f;
 			gameStat.shirtPock = pno;
 		}
 	}
@@ -170,12 +170,12 @@ public class Level7 : MonoBehaviour {
 			
 		if(dno != 0)
 		{
-			((CanvasGroup)(CanvasGroup)shirtdesign.GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			((Image)(Image)shirtdesign.GetComponent(typeof(Image))).sprite = (Sprite)shirtC[dno];
+			shirtdesign.GetComponent<CanvasGroup>().alpha = 1f;
+			shirtdesign.GetComponent<Image>().sprite = (Sprite)shirtC[dno];
 			gameStat.shirtDesi = dno;
 		}
 		else{
-			((CanvasGroup)(CanvasGroup)shirtdesign.GetComponent(typeof(CanvasGroup))).alpha = 0f;
+			shirtdesign.GetComponent<CanvasGroup>().alpha = 0f;
 			gameStat.shirtDesi = dno;
 		}
 	}
@@ -184,12 +184,12 @@ public class Level7 : MonoBehaviour {
 		
 		if(pno != 0)
 		{
-			((CanvasGroup)(CanvasGroup)shirtpattern.GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			((Image)(Image)shirtpattern.GetComponent(typeof(Image))).sprite = (Sprite)shirtPP[pno];
+			shirtpattern.GetComponent<CanvasGroup>().alpha = 1f;
+			shirtpattern.GetComponent<Image>().sprite = (Sprite)shirtPP[pno];
 			gameStat.shirtPatte = pno;
 		}
 		else{
-			((CanvasGroup)(CanvasGroup)shirtpattern.GetComponent(typeof(CanvasGroup))).alpha = 0f;
+			shirtpattern.GetComponent<CanvasGroup>().alpha = 0f;
 			gameStat.shirtPatte = pno;
 		}
 	}
@@ -197,12 +197,12 @@ public class Level7 : MonoBehaviour {
 	public virtual void  ChangeColar ( int cno  ){
 		if(cno != 0)
 		{
-			((CanvasGroup)(CanvasGroup)shirtcolar.GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			((Image)(Image)shirtcolar.GetComponent(typeof(Image))).sprite = (Sprite)shirtD[cno];
+			shirtcolar.GetComponent<CanvasGroup>().alpha = 1f;
+			shirtcolar.GetComponent<Image>().sprite = (Sprite)shirtD[cno];
 			gameStat.shirtCola = cno;
 		}
 		else{
-			((CanvasGroup)(CanvasGroup)shirtcolar.GetComponent(typeof(CanvasGroup))).alpha = 0f;
+			shirtcolar.GetComponent<CanvasGroup>().alpha = 0f;
 			gameStat.shirtCola = cno;
 		}
 	}
