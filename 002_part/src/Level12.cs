@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -85,156 +84,124 @@ public class Level12 : MonoBehaviour
 	{
 		this.LoadAssets();
 		if (gameStat.charNo == 1)
-			((CanvasGroup)((Component)this.anim1).GetComponent(typeof(CanvasGroup))).alpha = 1f;
+			this.anim1.GetComponent<CanvasGroup>().alpha = 1f;
 		else if (gameStat.charNo == 2)
-			((CanvasGroup)((Component)this.anim2).GetComponent(typeof(CanvasGroup))).alpha = 1f;
+			this.anim2.GetComponent<CanvasGroup>().alpha = 1f;
 		else
-			((CanvasGroup)((Component)this.anim3).GetComponent(typeof(CanvasGroup))).alpha = 1f;
+			this.anim3.GetComponent<CanvasGroup>().alpha = 1f;
 	}
 
 	public virtual void SetGlass(int gno)
 	{
-		((CanvasGroup)((Component)this.Glass).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-		((Image)((Component)this.Glass).GetComponent(typeof(Image))).sprite = this.Glasses[gno - 1];
+		this.Glass.GetComponent<CanvasGroup>().alpha = 1f;
+		this.Glass.GetComponent<Image>().sprite = this.Glasses[gno - 1];
 	}
 
 	public virtual void SetShoe(int sno)
 	{
-		((CanvasGroup)((Component)this.Shoe).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-		((Image)((Component)this.Shoe).GetComponent(typeof(Image))).sprite = this.Shoes[sno - 1];
+		this.Shoe.GetComponent<CanvasGroup>().alpha = 1f;
+		this.Shoe.GetComponent<Image>().sprite = this.Shoes[sno - 1];
 	}
 
 	public virtual void MoveTrayIn(Transform tray)
 	{
-		((CanvasGroup)((Component)this.ButTray).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-		((CanvasGroup)((Component)tray).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-		((CanvasGroup)((Component)tray).GetComponent(typeof(CanvasGroup))).interactable = true;
-		((CanvasGroup)((Component)tray).GetComponent(typeof(CanvasGroup))).blocksRaycasts = true;
+		this.ButTray.GetComponent<CanvasGroup>().alpha = 1f;
+		tray.GetComponent<CanvasGroup>().alpha = 1f;
+		tray.GetComponent<CanvasGroup>().interactable = true;
+		tray.GetComponent<CanvasGroup>().blocksRaycasts = true;
 	}
 
 	public virtual void MoveTrayOut(Transform tray)
 	{
-		((CanvasGroup)((Component)tray).GetComponent(typeof(CanvasGroup))).alpha = 0;
-		((CanvasGroup)((Component)tray).GetComponent(typeof(CanvasGroup))).interactable = false;
-		((CanvasGroup)((Component)tray).GetComponent(typeof(CanvasGroup))).blocksRaycasts = false;
+		tray.GetComponent<CanvasGroup>().alpha = 0;
+		tray.GetComponent<CanvasGroup>().interactable = false;
+		tray.GetComponent<CanvasGroup>().blocksRaycasts = false;
 	}
 
 	public virtual void EndGame()
 	{
-		((CanvasGroup)((Component)this.ButTray).GetComponent(typeof(CanvasGroup))).alpha = 0;
-		((CanvasGroup)((Component)this.tray1).GetComponent(typeof(CanvasGroup))).alpha = 0;
-		((CanvasGroup)((Component)this.tray1).GetComponent(typeof(CanvasGroup))).interactable = false;
-		((CanvasGroup)((Component)this.tray1).GetComponent(typeof(CanvasGroup))).blocksRaycasts = false;
-		((CanvasGroup)((Component)this.tray2).GetComponent(typeof(CanvasGroup))).alpha = 0;
-		((CanvasGroup)((Component)this.tray2).GetComponent(typeof(CanvasGroup))).interactable = false;
-		((CanvasGroup)((Component)this.tray2).GetComponent(typeof(CanvasGroup))).blocksRaycasts = false;
-		((CanvasGroup)((Component)this.Arrow).GetComponent(typeof(CanvasGroup))).alpha = 0;
-		((CanvasGroup)((Component)this.Arrow).GetComponent(typeof(CanvasGroup))).interactable = false;
-		((CanvasGroup)((Component)this.Arrow).GetComponent(typeof(CanvasGroup))).blocksRaycasts = false;
-		((CanvasGroup)((Component)this.Icon1).GetComponent(typeof(CanvasGroup))).alpha = 0;
-		((CanvasGroup)((Component)this.Icon1).GetComponent(typeof(CanvasGroup))).interactable = false;
-		((CanvasGroup)((Component)this.Icon2).GetComponent(typeof(CanvasGroup))).blocksRaycasts = false;
-		((CanvasGroup)((Component)this.Icon2).GetComponent(typeof(CanvasGroup))).alpha = 0;
-		((CanvasGroup)((Component)this.Icon2).GetComponent(typeof(CanvasGroup))).interactable = false;
-		((CanvasGroup)((Component)this.Icon1).GetComponent(typeof(CanvasGroup))).blocksRaycasts = false;
-		((CanvasGroup)((Component)this.Repla).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-		((CanvasGroup)((Component)this.Repla).GetComponent(typeof(CanvasGroup))).interactable = true;
-		((CanvasGroup)((Component)this.Repla).GetComponent(typeof(CanvasGroup))).blocksRaycasts = true;
-		((CanvasGroup)((Component)this.explode).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-		((CanvasGroup)((Component)this.cam).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-		((CanvasGroup)((Component)this.cam).GetComponent(typeof(CanvasGroup))).interactable = true;
-		((CanvasGroup)((Component)this.cam).GetComponent(typeof(CanvasGroup))).blocksRaycasts = true;
+		this.ButTray.GetComponent<CanvasGroup>().alpha = 0;
+		this.tray1.GetComponent<CanvasGroup>().alpha = 0;
+		this.tray1.GetComponent<CanvasGroup>().interactable = false;
+		this.tray1.GetComponent<CanvasGroup>().blocksRaycasts = false;
+		this.tray2.GetComponent<CanvasGroup>().alpha = 0;
+		this.tray2.GetComponent<CanvasGroup>().interactable = false;
+		this.tray2.GetComponent<CanvasGroup>().blocksRaycasts = false;
+		this.Arrow.GetComponent<CanvasGroup>().alpha = 0;
+		this.Arrow.GetComponent<CanvasGroup>().interactable = false;
+		this.Arrow.GetComponent<CanvasGroup>().blocksRaycasts = false;
+		this.Icon1.GetComponent<CanvasGroup>().alpha = 0;
+		this.Icon1.GetComponent<CanvasGroup>().interactable = false;
+		this.Icon2.GetComponent<CanvasGroup>().blocksRaycasts = false;
+		this.Icon2.GetComponent<CanvasGroup>().alpha = 0;
+		this.Icon2.GetComponent<CanvasGroup>().interactable = false;
+		this.Icon1.GetComponent<CanvasGroup>().blocksRaycasts = false;
+		this.Repla.GetComponent<CanvasGroup>().alpha = 1f;
+		this.Repla.GetComponent<CanvasGroup>().interactable = true;
+		this.Repla.GetComponent<CanvasGroup>().blocksRaycasts = true;
+		this.explode.GetComponent<CanvasGroup>().alpha = 1f;
+		this.cam.GetComponent<CanvasGroup>().alpha = 1f;
+		this.cam.GetComponent<CanvasGroup>().interactable = true;
+		this.cam.GetComponent<CanvasGroup>().blocksRaycasts = true;
 	}
 
 	public virtual void LoadAssets()
 	{
-		this.pantPP = (object[])Resources.LoadAll("ppattern", typeof(Sprite));
-		this.pantP = (object[])Resources.LoadAll("ppocket", typeof(Sprite));
-		this.pantB = (object[])Resources.LoadAll("pbelt", typeof(Sprite));
-		this.shirtPP = (object[])Resources.LoadAll("pattern", typeof(Sprite));
-		this.shirtP = (object[])Resources.LoadAll("pocket", typeof(Sprite));
-		this.shirtB = (object[])Resources.LoadAll("button", typeof(Sprite));
-		this.shirtD = (object[])Resources.LoadAll("design", typeof(Sprite));
-		this.shirtC = (object[])Resources.LoadAll("colar", typeof(Sprite));
-		((Image)((Component)this.sColor).GetComponent(typeof(Image))).CrossFadeColor((Color)gameStat.colors[gameStat.shirtColor], 0.4f, true, false);
-		((Image)((Component)this.pColor).GetComponent(typeof(Image))).CrossFadeColor((Color)gameStat.colors[gameStat.pantColor], 0.4f, true, false);
+		this.pantPP = Resources.LoadAll("ppattern", typeof(Sprite));
+		this.pantP = Resources.LoadAll("ppocket", typeof(Sprite));
+		this.pantB = Resources.LoadAll("pbelt", typeof(Sprite));
+		this.shirtPP = Resources.LoadAll("pattern", typeof(Sprite));
+		this.shirtP = Resources.LoadAll("pocket", typeof(Sprite));
+		this.shirtB = Resources.LoadAll("button", typeof(Sprite));
+		this.shirtD = Resources.LoadAll("design", typeof(Sprite));
+		this.shirtC = Resources.LoadAll("colar", typeof(Sprite));
+		this.sColor.GetComponent<Image>().CrossFadeColor(gameStat.colors[gameStat.shirtColor], 0.4f, true, false);
+		this.pColor.GetComponent<Image>().CrossFadeColor(gameStat.colors[gameStat.pantColor], 0.4f, true, false);
 		if (gameStat.pantBelt != 0)
 		{
-			((CanvasGroup)((Component)this.pBelt).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			Image component = (Image)((Component)this.pBelt).GetComponent(typeof(Image));
-			object component1 = this.pantB[gameStat.pantBelt];
-			if (!(component1 is Sprite))
-				component1 = RuntimeServices.Coerce(component1, typeof(Sprite));
-			component.sprite = (Sprite)component1;
+			this.pBelt.GetComponent<CanvasGroup>().alpha = 1f;
+			this.pBelt.GetComponent<Image>().sprite = (Sprite)this.pantB[gameStat.pantBelt];
 		}
 		if (gameStat.pantPock != 0)
 		{
-			((CanvasGroup)((Component)this.pPocket).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			Image image = (Image)((Component)this.pPocket).GetComponent(typeof(Image));
-			object component2 = this.pantP[gameStat.pantPock];
-			if (!(component2 is Sprite))
-				component2 = RuntimeServices.Coerce(component2, typeof(Sprite));
-			image.sprite = (Sprite)component2;
+			this.pPocket.GetComponent<CanvasGroup>().alpha = 1f;
+			this.pPocket.GetComponent<Image>().sprite = (Sprite)this.pantP[gameStat.pantPock];
 		}
 		if (gameStat.pantPatte != 0)
 		{
-			((CanvasGroup)((Component)this.pPattern).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			Image component3 = (Image)((Component)this.pPattern).GetComponent(typeof(Image));
-			object component4 = this.pantPP[gameStat.pantPatte];
-			if (!(component4 is Sprite))
-				component4 = RuntimeServices.Coerce(component4, typeof(Sprite));
-			component3.sprite = (Sprite)component4;
+			this.pPattern.GetComponent<CanvasGroup>().alpha = 1f;
+			this.pPattern.GetComponent<Image>().sprite = (Sprite)this.pantPP[gameStat.pantPatte];
 		}
 		if (gameStat.shirtButt != 0)
 		{
-			((CanvasGroup)((Component)this.sButton).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			Image image1 = (Image)((Component)this.sButton).GetComponent(typeof(Image));
-			object component5 = this.shirtB[gameStat.shirtButt];
-			if (!(component5 is Sprite))
-				component5 = RuntimeServices.Coerce(component5, typeof(Sprite));
-			image1.sprite = (Sprite)component5;
+			this.sButton.GetComponent<CanvasGroup>().alpha = 1f;
+			this.sButton.GetComponent<Image>().sprite = (Sprite)this.shirtB[gameStat.shirtButt];
 		}
 		if (gameStat.shirtPock != 0)
 		{
-			((CanvasGroup)((Component)this.sPocket).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			Image component6 = (Image)((Component)this.sPocket).GetComponent(typeof(Image));
-			object component7 = this.shirtP[gameStat.shirtPock];
-			if (!(component7 is Sprite))
-				component7 = RuntimeServices.Coerce(component7, typeof(Sprite));
-			component6.sprite = (Sprite)component7;
+			this.sPocket.GetComponent<CanvasGroup>().alpha = 1f;
+			this.sPocket.GetComponent<Image>().sprite = (Sprite)this.shirtP[gameStat.shirtPock];
 		}
 		if (gameStat.shirtDesi != 0)
 		{
-			((CanvasGroup)((Component)this.sDesign).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			Image component8 = (Image)((Component)this.sDesign).GetComponent(typeof(Image));
-			object component9 = this.shirtD[gameStat.shirtDesi];
-			if (!(component9 is Sprite))
-				component9 = RuntimeServices.Coerce(component9, typeof(Sprite));
-			component8.sprite = (Sprite)component9;
+			this.sDesign.GetComponent<CanvasGroup>().alpha = 1f;
+			this.sDesign.GetComponent<Image>().sprite = (Sprite)this.shirtD[gameStat.shirtDesi];
 		}
 		if (gameStat.shirtCola != 0)
 		{
-			((CanvasGroup)((Component)this.sColar).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			Image image2 = (Image)((Component)this.sColar).GetComponent(typeof(Image));
-			object component10 = this.shirtC[gameStat.shirtCola];
-			if (!(component10 is Sprite))
-				component10 = RuntimeServices.Coerce(component10, typeof(Sprite));
-			image2.sprite = (Sprite)component10;
+			this.sColar.GetComponent<CanvasGroup>().alpha = 1f;
+			this.sColar.GetComponent<Image>().sprite = (Sprite)this.shirtC[gameStat.shirtCola];
 		}
 		if (gameStat.shirtPatte != 0)
 		{
-			((CanvasGroup)((Component)this.sPattern).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			Image component11 = (Image)((Component)this.sPattern).GetComponent(typeof(Image));
-			object component12 = this.shirtPP[gameStat.shirtPatte];
-			if (!(component12 is Sprite))
-				component12 = RuntimeServices.Coerce(component12, typeof(Sprite));
-			component11.sprite = (Sprite)component12;
+			this.sPattern.GetComponent<CanvasGroup>().alpha = 1f;
+			this.sPattern.GetComponent<Image>().sprite = (Sprite)this.shirtPP[gameStat.shirtPatte];
 		}
 	}
 
 	public virtual void ScreenShot()
 	{
-		Application.CaptureScreenshot(RuntimeServices.op_Addition(Application.dataPath, "/Screenshot.png"));
+		Application.CaptureScreenshot(Application.dataPath + "/Screenshot.png");
 	}
 
 	public virtual void Main()

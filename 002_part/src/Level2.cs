@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -23,50 +22,40 @@ public class Level2 : MonoBehaviour
 		int num = gameStat.charNo;
 		if (num == 1)
 		{
-			((CanvasGroup)((Component)this.Glow1).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			((CanvasGroup)((Component)this.Glow2).GetComponent(typeof(CanvasGroup))).alpha = 0;
-			((CanvasGroup)((Component)this.Glow3).GetComponent(typeof(CanvasGroup))).alpha = 0;
+			this.Glow1.GetComponent<CanvasGroup>().alpha = 1f;
+			this.Glow2.GetComponent<CanvasGroup>().alpha = 0;
+			this.Glow3.GetComponent<CanvasGroup>().alpha = 0;
 			return;
 		}
 		if (num == 2)
 		{
-			((CanvasGroup)((Component)this.Glow1).GetComponent(typeof(CanvasGroup))).alpha = 0;
-			((CanvasGroup)((Component)this.Glow2).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			((CanvasGroup)((Component)this.Glow3).GetComponent(typeof(CanvasGroup))).alpha = 0;
+			this.Glow1.GetComponent<CanvasGroup>().alpha = 0;
+			this.Glow2.GetComponent<CanvasGroup>().alpha = 1f;
+			this.Glow3.GetComponent<CanvasGroup>().alpha = 0;
 			return;
 		}
 		if (num == 3)
 		{
-			((CanvasGroup)((Component)this.Glow1).GetComponent(typeof(CanvasGroup))).alpha = 0;
-			((CanvasGroup)((Component)this.Glow2).GetComponent(typeof(CanvasGroup))).alpha = 0;
-			((CanvasGroup)((Component)this.Glow3).GetComponent(typeof(CanvasGroup))).alpha = 1f;
+			this.Glow1.GetComponent<CanvasGroup>().alpha = 0;
+			this.Glow2.GetComponent<CanvasGroup>().alpha = 0;
+			this.Glow3.GetComponent<CanvasGroup>().alpha = 1f;
 		}
 	}
 
 	public virtual void CharGrow(Transform hit)
 	{
-		float single = 1.2f;
-		Transform transforms = ((Component)hit).transform;
-		Vector3 vector3 = ((Component)hit).transform.localScale;
-		vector3.x = single;
-		transforms.localScale = vector3;
-		Vector3 vector32 = ((Component)hit).transform.localScale;
-		float single3 = 1.2f;
-		vector32.y = single3;
-		((Component)hit).transform.localScale = vector32;
+		Vector3 scale = hit.localScale;
+		scale.x = 1.2f;
+		scale.y = 1.2f;
+		hit.localScale = scale;
 	}
 
 	public virtual void CharReduce1(Transform hit2)
 	{
-		float single = 1.1f;
-		Transform transforms = ((Component)hit2).transform;
-		Vector3 vector3 = ((Component)hit2).transform.localScale;
-		vector3.x = single;
-		transforms.localScale = vector3;
-		Vector3 vector32 = ((Component)hit2).transform.localScale;
-		float single3 = 1.1f;
-		vector32.y = single3;
-		((Component)hit2).transform.localScale = vector32;
+		Vector3 scale = hit2.localScale;
+		scale.x = 1.1f;
+		scale.y = 1.1f;
+		hit2.localScale = scale;
 	}
 
 	public virtual void CharacterNo(int cno)

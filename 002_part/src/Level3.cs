@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -64,14 +63,14 @@ public class Level3 : MonoBehaviour
 
 	public virtual void Start()
 	{
-		shirtPP = (object[])Resources.LoadAll("pattern", typeof(Sprite));
-		this.shirtP = (object[])Resources.LoadAll("pocket", typeof(Sprite));
-		this.shirtB = (object[])Resources.LoadAll("button", typeof(Sprite));
-		this.shirtD = (object[])Resources.LoadAll("design", typeof(Sprite));
-		this.shirtC = (object[])Resources.LoadAll("colar", typeof(Sprite));
-		this.pantPP = (object[])Resources.LoadAll("ppattern", typeof(Sprite));
-		this.pantP = (object[])Resources.LoadAll("ppocket", typeof(Sprite));
-		this.pantB = (object[])Resources.LoadAll("pbelt", typeof(Sprite));
+		shirtPP = Resources.LoadAll("pattern", typeof(Sprite));
+		this.shirtP = Resources.LoadAll("pocket", typeof(Sprite));
+		this.shirtB = Resources.LoadAll("button", typeof(Sprite));
+		this.shirtD = Resources.LoadAll("design", typeof(Sprite));
+		this.shirtC = Resources.LoadAll("colar", typeof(Sprite));
+		this.pantPP = Resources.LoadAll("ppattern", typeof(Sprite));
+		this.pantP = Resources.LoadAll("ppocket", typeof(Sprite));
+		this.pantB = Resources.LoadAll("pbelt", typeof(Sprite));
 		if (gameStat.LevelShirt == 1)
 		{
 			this.SetShirt();
@@ -82,97 +81,65 @@ public class Level3 : MonoBehaviour
 		}
 		if (gameStat.LevelShirt == 1 && gameStat.LevelPant == 1)
 		{
-			((CanvasGroup)((Component)this.Arrow).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			((CanvasGroup)((Component)this.Arrow).GetComponent(typeof(CanvasGroup))).interactable = true;
-			((CanvasGroup)((Component)this.Arrow).GetComponent(typeof(CanvasGroup))).blocksRaycasts = true;
+			this.Arrow.GetComponent<CanvasGroup>().alpha = 1f;
+			this.Arrow.GetComponent<CanvasGroup>().interactable = true;
+			this.Arrow.GetComponent<CanvasGroup>().blocksRaycasts = true;
 		}
 	}
 
 	public virtual void SetShirt()
 	{
-		((CanvasGroup)((Component)this.sCl).GetComponent(typeof(CanvasGroup))).alpha = 0;
-		((CanvasGroup)((Component)this.sTick).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-		((CanvasGroup)((Component)this.ShirtDesign).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-		((Image)((Component)this.sColor).GetComponent(typeof(Image))).CrossFadeColor((Color)gameStat.colors[gameStat.shirtColor], 0.4f, true, false);
+		this.sCl.GetComponent<CanvasGroup>().alpha = 0;
+		this.sTick.GetComponent<CanvasGroup>().alpha = 1f;
+		this.ShirtDesign.GetComponent<CanvasGroup>().alpha = 1f;
+		this.sColor.GetComponent<Image>().CrossFadeColor(gameStat.colors[gameStat.shirtColor], 0.4f, true, false);
 		if (gameStat.shirtButt != 0)
 		{
-			((CanvasGroup)((Component)this.sButton).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			Image component = (Image)((Component)this.sButton).GetComponent(typeof(Image));
-			object component1 = this.shirtB[gameStat.shirtButt];
-			if (!(component1 is Sprite))
-				component1 = RuntimeServices.Coerce(component1, typeof(Sprite));
-			component.sprite = (Sprite)component1;
+			this.sButton.GetComponent<CanvasGroup>().alpha = 1f;
+			this.sButton.GetComponent<Image>().sprite = (Sprite)this.shirtB[gameStat.shirtButt];
 		}
 		if (gameStat.shirtPock != 0)
 		{
-			((CanvasGroup)((Component)this.sPocket).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			Image image = (Image)((Component)this.sPocket).GetComponent(typeof(Image));
-			object component2 = this.shirtP[gameStat.shirtPock];
-			if (!(component2 is Sprite))
-				component2 = RuntimeServices.Coerce(component2, typeof(Sprite));
-			image.sprite = (Sprite)component2;
+			this.sPocket.GetComponent<CanvasGroup>().alpha = 1f;
+			this.sPocket.GetComponent<Image>().sprite = (Sprite)this.shirtP[gameStat.shirtPock];
 		}
 		if (gameStat.shirtDesi != 0)
 		{
-			((CanvasGroup)((Component)this.sDesign).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			Image component3 = (Image)((Component)this.sDesign).GetComponent(typeof(Image));
-			object component4 = this.shirtD[gameStat.shirtDesi];
-			if (!(component4 is Sprite))
-				component4 = RuntimeServices.Coerce(component4, typeof(Sprite));
-			component3.sprite = (Sprite)component4;
+			this.sDesign.GetComponent<CanvasGroup>().alpha = 1f;
+			this.sDesign.GetComponent<Image>().sprite = (Sprite)this.shirtD[gameStat.shirtDesi];
 		}
 		if (gameStat.shirtCola != 0)
 		{
-			((CanvasGroup)((Component)this.sColar).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			Image image1 = (Image)((Component)this.sColar).GetComponent(typeof(Image));
-			object component5 = this.shirtC[gameStat.shirtCola];
-			if (!(component5 is Sprite))
-				component5 = RuntimeServices.Coerce(component5, typeof(Sprite));
-			image1.sprite = (Sprite)component5;
+			this.sColar.GetComponent<CanvasGroup>().alpha = 1f;
+			this.sColar.GetComponent<Image>().sprite = (Sprite)this.shirtC[gameStat.shirtCola];
 		}
 		if (gameStat.shirtPatte != 0)
 		{
-			((CanvasGroup)((Component)this.sPattern).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			Image component6 = (Image)((Component)this.sPattern).GetComponent(typeof(Image));
-			object component7 = this.shirtPP[gameStat.shirtPatte];
-			if (!(component7 is Sprite))
-				component7 = RuntimeServices.Coerce(component7, typeof(Sprite));
-			component6.sprite = (Sprite)component7;
+			this.sPattern.GetComponent<CanvasGroup>().alpha = 1f;
+			this.sPattern.GetComponent<Image>().sprite = (Sprite)this.shirtPP[gameStat.shirtPatte];
 		}
 	}
 
 	public virtual void SetPant()
 	{
-		((CanvasGroup)((Component)this.pCl).GetComponent(typeof(CanvasGroup))).alpha = 0;
-		((CanvasGroup)((Component)this.pTick).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-		((CanvasGroup)((Component)this.PantDesign).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-		((Image)((Component)this.pColor).GetComponent(typeof(Image))).CrossFadeColor((Color)gameStat.colors[gameStat.pantColor], 0.4f, true, false);
+		this.pCl.GetComponent<CanvasGroup>().alpha = 0;
+		this.pTick.GetComponent<CanvasGroup>().alpha = 1f;
+		this.PantDesign.GetComponent<CanvasGroup>().alpha = 1f;
+		this.pColor.GetComponent<Image>().CrossFadeColor(gameStat.colors[gameStat.pantColor], 0.4f, true, false);
 		if (gameStat.pantBelt != 0)
 		{
-			((CanvasGroup)((Component)this.pBelt).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			Image component = (Image)((Component)this.pBelt).GetComponent(typeof(Image));
-			object component1 = this.pantB[gameStat.pantBelt];
-			if (!(component1 is Sprite))
-				component1 = RuntimeServices.Coerce(component1, typeof(Sprite));
-			component.sprite = (Sprite)component1;
+			this.pBelt.GetComponent<CanvasGroup>().alpha = 1f;
+			this.pBelt.GetComponent<Image>().sprite = (Sprite)this.pantB[gameStat.pantBelt];
 		}
 		if (gameStat.pantPock != 0)
 		{
-			((CanvasGroup)((Component)this.pPocket).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			Image image = (Image)((Component)this.pPocket).GetComponent(typeof(Image));
-			object component2 = this.pantP[gameStat.pantPock];
-			if (!(component2 is Sprite))
-				component2 = RuntimeServices.Coerce(component2, typeof(Sprite));
-			image.sprite = (Sprite)component2;
+			this.pPocket.GetComponent<CanvasGroup>().alpha = 1f;
+			this.pPocket.GetComponent<Image>().sprite = (Sprite)this.pantP[gameStat.pantPock];
 		}
 		if (gameStat.pantPatte != 0)
 		{
-			((CanvasGroup)((Component)this.pPattern).GetComponent(typeof(CanvasGroup))).alpha = 1f;
-			Image component3 = (Image)((Component)this.pPattern).GetComponent(typeof(Image));
-			object component4 = this.pantPP[gameStat.pantPatte];
-			if (!(component4 is Sprite))
-				component4 = RuntimeServices.Coerce(component4, typeof(Sprite));
-			component3.sprite = (Sprite)component4;
+			this.pPattern.GetComponent<CanvasGroup>().alpha = 1f;
+			this.pPattern.GetComponent<Image>().sprite = (Sprite)this.pantPP[gameStat.pantPatte];
 		}
 	}
 

@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -16,7 +15,7 @@ public class Level4 : MonoBehaviour
 
 	public virtual void ChangeColor(int cno)
 	{
-		((Image)((Component)this.ClothColor).GetComponent(typeof(Image))).CrossFadeColor((Color)gameStat.colors[cno], 0.4f, true, false);
+		this.ClothColor.GetComponent<Image>().CrossFadeColor(gameStat.colors[cno], 0.4f, true, false);
 		gameStat.shirtColor = cno;
 	}
 
